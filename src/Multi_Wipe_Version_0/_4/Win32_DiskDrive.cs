@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Management;
+using System.Reflection;
+namespace Multi_Wipe_Version_0._4
+{
+    /// <summary>
+    /// Record of one physical drive; its public field names must match the Win32_DiskDrive WMI
+    /// property names exactly, since GetList fills them by name.
+    /// </summary>
+    public class Win32_DiskDrive
+    {
+        //Public Variables.
+        public short Availability;
+        public int BytesPerSector;
+        public string CompressionMethod;
+        public long DefaultBlockSize;
+        public string Description;
+        public string DeviceID;
+        public bool ErrorCleared;
+        public string ErrorDescription;
+        public string ErrorMethodology;
+        public int Index;
+        public DateTime InstallDate;
+        public string InterfaceType;
+        public string Manufacturer;
+        public long MaxBlockSize;
+        public long MaxMediaSize;
+        public bool MediaLoaded;
+        public string MediaType;
+        public long MinBlockSize;
+        public string Model;
+        public string Name;
+        public bool NeedsCleaning;
+        public int NumberOfMediaSupported;
+        public int Partitions;
+        public string PNPDeviceID;
+        public bool PowerManagementSupported;
+        public int SCSIBus;
+        public short SCSILogicalUnit;
+        public short SCSIPort;
+        public short SCSITargetId;
+        public int SectorsPerTrack;
+        public long Signature;
+        public long Size;
+        public string Status;
+        public short StatusInfo;
+        public long TotalCylinders;
+        public int TotalHeads;
+        public long TotalSectors;
+        public long TotalTracks;
+        public int TracksPerCylinder;
+
+        //Private Variables.
+        private string _userName = "";
+        private string _password = "";
+        private string _machineName = "";
+
+        public Win32_DiskDrive() { }
+        public Win32_DiskDrive(string userName, string password)
+        {
+            _userName = userName;
+            _password = password;
+            // "." stands for the local machine, so credentials are sent without building a remote
+            // path.
+            _machineName = ".";
+        }
+        public Win32_DiskDrive(string machineName, string userName, string password)
+        {
+            _machineName = machineName;
+            _userName = userName;
+            _password = password;
+        }
+        public List<Win32_DiskDrive> GetList()
+        {
+            string query = "Select * From Win32_DiskDrive";
+
+            ManagementObjectSearcher searcher =
+                new ManagementObjectSearcher(query);
+            ConfigureScope(searcher);
+            var Win32_OperatingSystemList = new List<Win32_DiskDrive>();
+            foreach (ManagementObject queryObj in searcher.Get())
+            {
+                var Win32_Thinggy = new Win32_DiskDrive();
+                // GetFields returns only public instance fields, so the private credential fields
+                // are never looked up in WMI. A public field with no matching WMI property makes
+                // the indexer throw.
+                FieldInfo[] properties = GetType().GetFields();
+                for (int i = 0; i < properties.Length; i++)
+                {
+                    FieldInfo property = properties[i];
+                    // A null from ConvertValue leaves value-type fields at their default, such as
+                    // 0 or false.
+                    property.SetValue(Win32_Thinggy, ConvertValue(queryObj[property.Name], property.FieldType));
+                }
+                Win32_OperatingSystemList.Add(Win32_Thinggy);
+            }
+            return Win32_OperatingSystemList;
+        }
+        private void ConfigureScope(ManagementObjectSearcher searcher)
+        {
+            // Credentials are applied only when a non-blank user name is given; otherwise the
+            // searcher keeps its default local scope.
+            if (_userName != null && _password != null && _userName.Trim().Length > 0 && _userName.Trim().Length > 0)
+            {
+                var path = new ManagementPath();
+
+                // An empty path keeps the local default namespace. TrimStart accepts the machine
+                // name with or without leading backslashes, so "\\\\host" and "host" give the same
+                // path.
+                if (_machineName != ".")
+                    path.Path = string.Format(@"\\{0}\root\cimv2", _machineName.TrimStart('\\'));
+
+                var options = new ConnectionOptions();
+                options.Username = _userName;
+                options.Password = _password;
+
+                var scope = new ManagementScope(path, options);
+                searcher.Scope = scope;
+            }
+        }
+        private object ConvertValue(object value, Type type)
+        {
+            if (value != null)
+            {
+                if (type == typeof(DateTime))
+                {
+                    var dmtf = value.ToString();
+                    // DMTF times have the form yyyyMMddHHmmss.ffffff+UUU; everything from the dot
+                    // on, including the UTC offset, is dropped. The value must contain a dot, or
+                    // Substring throws.
+                    dmtf = dmtf.Substring(0, dmtf.IndexOf("."));
+                    return DateTime.ParseExact(dmtf, "yyyyMMddHHmmss", null);
+                }
+                else if (type == typeof(long))
+                    return Convert.ToInt64(value);
+                else if (type == typeof(int))
+                    return Convert.ToInt32(value);
+                else if (type == typeof(short))
+                    return Convert.ToInt16(value);
+                else if (type == typeof(bool))
+                    return Convert.ToBoolean(value);
+                else if (type == typeof(string))
+                {
+                    return value.ToString();
+                }
+            }
+            // Null WMI values, and field types not handled above, become null.
+            return null;
+        }
+    }
+}
