@@ -20,7 +20,7 @@ namespace Multi_Wipe_Version_0._4
         public bool newPatternBool = false;
         private static bool skipBadSectorsOption = true;
         private static bool autoRetryVerifyErrorOption = true;
-        private static int timesToRetryOption = 0;
+        private static int timesToRetryOption = 1;
         private static bool showBadSectorsInLog = false;
         private bool register = false;
         private string secret = "LICENSE_SALT_PLACEHOLDER";
@@ -105,11 +105,11 @@ namespace Multi_Wipe_Version_0._4
                 ManagementClass driveQuery = new ManagementClass("Win32_Diskdrive");
                 ManagementClass partitionQuery = new ManagementClass("Win32_LogicalDisk");
                 ManagementObjectCollection drives = driveQuery.GetInstances();
-                string SystemDrive = Environment.SystemDirectory;
-                // Keeps only the drive letter and colon, for example "C:\Windows\system32" becomes
-                // "C:", which is the form Win32_LogicalDisk reports in Name.
+                // Windows always sets SystemDrive, for example "C:".
+                string SystemDrive = Environment.GetEnvironmentVariable("SystemDrive");
+                // Keeps only the drive letter and colon, which is the form Win32_LogicalDisk
+                // reports in Name.
                 SystemDrive = SystemDrive.Remove(2, SystemDrive.Length - 2);
-                System.IO.DriveInfo drivename = new System.IO.DriveInfo("c");
                 i = 0;
                 bool BootDiskFound = false;
                 string[] deviceId;
@@ -201,7 +201,7 @@ namespace Multi_Wipe_Version_0._4
                     // pass is used. The control limits it to 1 to 9.
                     if (numberOfWipesGroupBox.Visible)
                         Wipes = (int)numberofWipesNumericUpDown.Value;
-                    if (newPatternMaskedTextBox.Visible)
+                    if (newPatternMaskedTextBox.Enabled)
                     {
                         // An empty box or a single space falls back to '0' and leaves
                         // newPatternBool false. MaxLength is 1, so Convert.ToChar receives exactly
@@ -278,6 +278,7 @@ namespace Multi_Wipe_Version_0._4
             newPatternBool = false;
             random = false;
             verification = false;
+            verifyCheckBox.Checked = false;
             newPatternMaskedTextBox.Text = "";
             newPattern = '0';
         }
@@ -292,9 +293,8 @@ namespace Multi_Wipe_Version_0._4
         {
             newPatternMaskedTextBox.Enabled = false;
             newPatternLabel.Enabled = false;
-            // random is only ever set to true here. It returns to false through ClearComponents.
-            if(randomRadioButton.Checked == true)
-                random = true;
+            // random follows the Random button, which raises this event when checked and unchecked.
+            random = randomRadioButton.Checked;
         }
 
         private void zeroRadioButton_CheckedChanged(object sender, EventArgs e)

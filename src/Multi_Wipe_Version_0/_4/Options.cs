@@ -15,7 +15,7 @@ namespace Multi_Wipe_Version_0._4
         /// </summary>
         static bool skipBadSectors = true;
         static bool autoRetryVerifyError = true;
-        static int timesToRetry = 0;
+        static int timesToRetry = 1;
         static bool showBadSectorNumber = false;
 
         #endregion
@@ -69,6 +69,7 @@ namespace Multi_Wipe_Version_0._4
             {
                 promptEachTimeRadioButton.Checked = true;
             }
+            showSectorNumberinLog.Checked = showBadSectorNumber;
 
         }
 

@@ -547,14 +547,15 @@ namespace Multi_Wipe_Version_0._4
                 // length over both.
                 byte[] buf2 = new byte[buf1.Length];
                 // The read-back stream has its own position on the shared handle, so reading does
-                // not move the write stream.
-                FileStream fs2 = new FileStream(handle, FileAccess.ReadWrite);
+                // not move the write stream. It does not own the handle, which fs closes.
+                FileStream fs2 = new FileStream(handle, FileAccess.ReadWrite, false);
 
                 do
                 {
                     // After a failed verify, both streams step back one buffer from count (or to 0
-                    // near the start), so the failed block is written and checked again.
-                    if (badSectorVerify)
+                    // near the start), so the failed block is written and checked again. A pass
+                    // starts with count at 0, so both streams go back to the drive's start.
+                    if (badSectorVerify || count == 0)
                     {
                         if (count >= buf1.Length)
                         {
@@ -606,13 +607,14 @@ namespace Multi_Wipe_Version_0._4
                     GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
                     abortButton.Text = "Exit";
                     status.Text = "Wiping Complete, 100% Verified!";
+                    // The log is written before wipeCount is reset, so it counts the passes made.
+                    EndofWipeLog();
                     if (!registeredVersion)
                     {
                         MessageBox.Show("33% of this drive was successfully wiped!"+Environment.NewLine+"For full functionality, please register this version of Multi-Wipe!",
                             "Multi-Wipe", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         wipeCount = 0;
                     }
-                    EndofWipeLog();
                     
                 }
             }
@@ -744,7 +746,8 @@ namespace Multi_Wipe_Version_0._4
 
                 do
                 {
-                    if (firstSectorAfterBad)
+                    // Each pass starts with count at 0, so the stream goes back to the drive's start.
+                    if (firstSectorAfterBad || count == 0)
                     {
                         fs.Seek(count, SeekOrigin.Begin);
                     }
@@ -768,13 +771,13 @@ namespace Multi_Wipe_Version_0._4
                     abortPushed = true;
                     abortButton.Text = "Exit";
                     status.Text = "Wiping Complete!";
+                    EndofWipeLog();
                     if (!registeredVersion)
                     {
                         MessageBox.Show("33% of this drive was successfully wiped!" + Environment.NewLine + "For full functionality, please register this version of Multi-Wipe!",
                             "Multi-Wipe", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         wipeCount = 0;
                     }
-                    EndofWipeLog();
                 }
             }
 
@@ -892,6 +895,8 @@ namespace Multi_Wipe_Version_0._4
                 // Stored only after the checks above, so the next failure is compared with this
                 // one.
                 lastBadSector = badSectorWrite;
+                // The resumed write first seeks the stream to count.
+                firstSectorAfterBad = true;
 
                 badSectorLabel.Text = "Bad Sectors: " + numBadSectors;
 
@@ -1045,7 +1050,11 @@ namespace Multi_Wipe_Version_0._4
                 e.Cancel = true;
             }
             if (abortPushed)
+            {
+                // The elapsed-time timer stops with the window, which it updates.
+                timer1.Stop();
                 Dispose();
+            }
         }
 
         private void abortButton_Click(object sender, EventArgs e)
@@ -1079,8 +1088,7 @@ namespace Multi_Wipe_Version_0._4
         }
 
         /// <summary>
-        /// The whole log built so far is kept in memory. The file is written only if it does not
-        /// exist yet, so later calls add to the in-memory text but leave the file unchanged.
+        /// The whole log built so far is kept in memory, and each call writes all of it to the file.
         /// Missing folders along the fixed path are created one level at a time.
         /// </summary>
         public void WriteToLog(String data)
@@ -1112,10 +1120,7 @@ namespace Multi_Wipe_Version_0._4
                 DirectoryInfo di = new DirectoryInfo(@"C:\Documents and Settings\LocalService\Local Settings\Temp\");
                 di.CreateSubdirectory("Multi-Wipe");
             }
-            if (!File.Exists(@"C:\Documents and Settings\LocalService\Local Settings\Temp\Multi-Wipe\" + wipingDrive.Model + " Log.txt"))
-            {
-                File.WriteAllText(@"C:\Documents and Settings\LocalService\Local Settings\Temp\Multi-Wipe\" + wipingDrive.Model + " Log.txt", log);
-            }
+            File.WriteAllText(@"C:\Documents and Settings\LocalService\Local Settings\Temp\Multi-Wipe\" + wipingDrive.Model + " Log.txt", log);
         }
         public void EndofWipeLog()
         {
@@ -1183,7 +1188,7 @@ namespace Multi_Wipe_Version_0._4
 
         private void viewLogButton_Click_1(object sender, EventArgs e)
         {
-            File.Open(@"C:\Documents and Settings\LocalService\Local Settings\Temp\Multi-Wipe\" + wipingDrive.Model + " Log.txt", FileMode.Open);
+            MessageBox.Show(File.ReadAllText(@"C:\Documents and Settings\LocalService\Local Settings\Temp\Multi-Wipe\" + wipingDrive.Model + " Log.txt"), "Multi-Wipe", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }
