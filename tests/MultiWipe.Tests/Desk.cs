@@ -18,11 +18,15 @@ namespace MultiWipe.Tests
     static class Desk
     {
         public static readonly string Root = FindRoot();
+        static string folder;
 
         static Desk()
         {
             // Mono's registry, which holds the stand-in default browser.
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "stubs", "registry"));
+            // Wipe threads show message boxes of their own; Mono's X input method does not bear
+            // two threads at once.
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
         }
 
         static string FindRoot()
@@ -39,7 +43,10 @@ namespace MultiWipe.Tests
         /// </summary>
         public static string Images(params int[] megabytes)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "multiwipe-" + Guid.NewGuid().ToString("N"));
+            // The previous test's folder goes; its images can be large.
+            if (folder != null)
+                Directory.Delete(folder, true);
+            string dir = folder = Path.Combine(Path.GetTempPath(), "multiwipe-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             for (int i = 0; i < megabytes.Length; i++)
             {
@@ -52,6 +59,23 @@ namespace MultiWipe.Tests
             Environment.SetEnvironmentVariable("SystemDrive", "C:");
             Environment.CurrentDirectory = dir;
             return dir;
+        }
+
+        /// <summary>
+        /// Makes the drive a pipe that nothing reads: a wipe of it stays at its first write until
+        /// Drain reads that write.
+        /// </summary>
+        public static void Pipe(string dir, int drive)
+        {
+            File.Delete(Image(dir, drive));
+            System.Diagnostics.Process.Start("mkfifo", Image(dir, drive)).WaitForExit();
+        }
+
+        public static void Drain(string dir, int drive)
+        {
+            using (var pipe = new FileStream(Image(dir, drive), FileMode.Open, FileAccess.Read))
+                for (int read = 0; read < 512 * 1024; )
+                    read += pipe.Read(new byte[512 * 1024], 0, 512 * 1024 - read);
         }
 
         public static string Image(string dir, int drive)
@@ -71,6 +95,10 @@ namespace MultiWipe.Tests
         {
             foreach (var window in Application.OpenForms.OfType<Multi_Wipe_Version_0._4.WipingWindow>().ToList())
                 window.CancelWipeFromMain();
+            // The windows' timer ticks wait for this thread; those that meet a closed window write
+            // their log, which should land in this test's folder.
+            var settled = DateTime.Now.AddMilliseconds(300);
+            Until(() => DateTime.Now > settled);
         }
 
         public static T Get<T>(object owner, string name)
@@ -86,7 +114,18 @@ namespace MultiWipe.Tests
         }
 
         /// <summary>
-        /// Pumps this thread's messages until done() holds; fails after a minute.
+        /// Clicks the menu item and returns the form of type T that it opened.
+        /// </summary>
+        public static T Open<T>(Form owner, string menuItem) where T : Form
+        {
+            Get<ToolStripMenuItem>(owner, menuItem).PerformClick();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>
+        /// Waits until done() holds, pumping this thread's messages as the program's message loop
+        /// would, but not while a wipe runs: its thread updates the windows directly, and Mono's
+        /// painting does not bear that at the same time. Fails after a minute.
         /// </summary>
         public static void Until(Func<bool> done)
         {
@@ -94,46 +133,83 @@ namespace MultiWipe.Tests
             while (!done())
             {
                 Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
+                if (Multi_Wipe_Version_0._4.GlobalVariables.WipesInProgress.Count == 0)
+                    Application.DoEvents();
+                Thread.Sleep(20);
             }
         }
     }
 
     /// <summary>
-    /// Answers the message boxes that open, on any thread, in order, by clicking the named button
-    /// ("OK" once the answers run out), and records their texts.
+    /// Answers the message boxes that open, on any thread, in order, with the named button ("OK"
+    /// once the answers run out), and records their texts.
     /// </summary>
     sealed class Boxes : IDisposable
     {
         public readonly List<string> Texts = new List<string>();
         readonly Queue<string> answers;
-        readonly HashSet<Form> seen = new HashSet<Form>();
-        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly Dictionary<Form, DialogResult> answered = new Dictionary<Form, DialogResult>();
+        volatile bool done;
 
         public Boxes(params string[] answers)
         {
             this.answers = new Queue<string>(answers);
-            timer.Tick += delegate { Answer(); };
-            timer.Start();
+            // A thread of its own, since the wipe windows' timers can keep the thread pool busy.
+            new Thread(() =>
+            {
+                for (; !done; Thread.Sleep(50))
+                {
+                    try
+                    {
+                        Answer();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The open forms changed while they were read; the next round reads them again.
+                    }
+                }
+            }) { IsBackground = true }.Start();
         }
 
         void Answer()
         {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            lock (answered)
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    if (box.IsDisposed || !box.Visible)
+                        continue;
+                    DialogResult result;
+                    if (!answered.TryGetValue(box, out result))
+                    {
+                        // A box is answered once its buttons are in place; one without the expected
+                        // button gets its first, so that the test goes on to fail.
+                        var buttons = (Desk.Get<Button[]>(box, "buttons") ?? new Button[0]).Where(b => b != null).Select(b => b.Text.Replace("&", "")).ToList();
+                        if (buttons.Count == 0)
+                            continue;
+                        string answer = answers.Count > 0 ? answers.Dequeue() : "OK";
+                        answered[box] = result = (DialogResult)Enum.Parse(typeof(DialogResult), buttons.Contains(answer) ? answer : buttons[0]);
+                        Texts.Add(Desk.Get<string>(box, "msgbox_text"));
+                    }
+                    // Sent again each round until the box closes.
+                    box.BeginInvoke((Action)(() => box.DialogResult = result));
+                }
+        }
+
+        /// <summary>
+        /// Every box answered has closed, so that its thread no longer works the display.
+        /// </summary>
+        public bool Closed
+        {
+            get
             {
-                if (!seen.Add(box))
-                    continue;
-                Texts.Add(Desk.Get<string>(box, "msgbox_text"));
-                string answer = answers.Count > 0 ? answers.Dequeue() : "OK";
-                Button button = Desk.Get<Button[]>(box, "buttons").First(b => b != null && b.Text.Replace("&", "") == answer);
-                box.BeginInvoke((Action)button.PerformClick);
+                lock (answered)
+                    return answered.Keys.All(box => box.IsDisposed || !box.Visible);
             }
         }
 
         public void Dispose()
         {
-            timer.Dispose();
+            done = true;
         }
     }
 }

@@ -41,12 +41,15 @@ namespace MultiWipe.Tests
         }
 
         [Fact]
-        public void About_shows_the_version()
+        public void Help_About_shows_the_version()
         {
-            using (var about = new About())
+            Desk.Images(8);
+            using (var main = new Main())
             {
-                about.Show();
+                main.Show();
+                About about = Desk.Open<About>(main, "aboutToolStripMenuItem1");
                 Assert.Contains(about.Controls.Cast<Control>(), c => c.Text == "Version 1.0 Beta");
+                about.Close();
             }
         }
     }

@@ -23,8 +23,7 @@ namespace MultiWipe.Tests
         {
             Desk.Get<ComboBox>(main, "driveComboBox").SelectedIndex = drive;
             Desk.Click(main, "wipeButton");
-            Desk.Until(() => boxes.Texts.Count >= boxCount);
-            Desk.Until(() => Application.OpenForms.Cast<Form>().All(f => f.GetType().Name != "MessageBoxForm"));
+            Desk.Until(() => boxes.Texts.Count >= boxCount && boxes.Closed);
             return Desk.Get<WipingWindow>(main, "wiping");
         }
 
@@ -37,7 +36,7 @@ namespace MultiWipe.Tests
         /// The image's bytes up to a third of its size (the part an unlicensed copy wipes) and from
         /// one buffer past that on; the length must not have changed.
         /// </summary>
-        static void AssertThird(string image, int megabytes, Func<byte, bool> wiped)
+        internal static void AssertThird(string image, int megabytes, Func<byte, bool> wiped)
         {
             byte[] bytes = File.ReadAllBytes(image);
             Assert.Equal(megabytes << 20, bytes.Length);
@@ -48,7 +47,7 @@ namespace MultiWipe.Tests
         [Fact]
         public void Unlicensed_zero_wipe_writes_a_third_and_the_whole_log()
         {
-            string dir = Desk.Images(8, 24);
+            string dir = Desk.Images(8, 96);
             using (var main = new Main())
             using (var boxes = new Boxes("OK", "Yes"))
             {
@@ -56,7 +55,7 @@ namespace MultiWipe.Tests
                 WipingWindow wiping = Wipe(main, 1, boxes, 3);
                 Assert.Equal("Wiping Complete!", Status(wiping).Text);
                 Assert.StartsWith("33% of this drive was successfully wiped!", boxes.Texts[2]);
-                AssertThird(Desk.Image(dir, 1), 24, b => b == 0);
+                AssertThird(Desk.Image(dir, 1), 96, b => b == 0);
                 string log = Desk.Log();
                 Assert.StartsWith("Multi-Wipe Logging for Disk Image", log);
                 foreach (string line in new[] { "\tWipe Started: ", "\tWipe Ended: ", "\tNumber of Complete Wipes: 1", "\tSuccessful: No", "please register" })
@@ -67,7 +66,7 @@ namespace MultiWipe.Tests
         [Fact]
         public void Custom_and_random_patterns_write_their_bytes()
         {
-            string dir = Desk.Images(8, 24, 24);
+            string dir = Desk.Images(8, 96, 96);
             using (var main = new Main())
             using (var boxes = new Boxes("OK", "Yes", "OK", "OK", "Yes"))
             {
@@ -77,41 +76,64 @@ namespace MultiWipe.Tests
                 Wipe(main, 1, boxes, 3);
                 Desk.Get<RadioButton>(main, "randomRadioButton").Checked = true;
                 Wipe(main, 2, boxes, 6);
-                AssertThird(Desk.Image(dir, 1), 24, b => b == 0x41);
+                AssertThird(Desk.Image(dir, 1), 96, b => b == 0x41);
                 byte[] random = File.ReadAllBytes(Desk.Image(dir, 2)).Take(Buffer).ToArray();
                 Assert.True(random.Distinct().Count() > 1);
             }
         }
 
         [Fact]
-        public void Verified_wipe_reports_verified_and_the_process_lives_on()
+        public void Verified_wipe_reports_verified_lives_on_and_unticks_Verify_Wipe()
         {
-            string dir = Desk.Images(8, 24);
+            string dir = Desk.Images(8, 96);
             using (var main = new Main())
-            using (var boxes = new Boxes("Yes", "OK", "Yes"))
+            using (var boxes = new Boxes("Yes", "OK", "Yes", "OK", "OK", "Yes"))
             {
                 main.Show();
-                Desk.Get<CheckBox>(main, "verifyCheckBox").Checked = true;
+                var verify = Desk.Get<CheckBox>(main, "verifyCheckBox");
+                verify.Checked = true;
                 WipingWindow wiping = Wipe(main, 1, boxes, 4);
-                Assert.Equal("Wiping Complete, 100% Verified!", Status(wiping).Text);
-                AssertThird(Desk.Image(dir, 1), 24, b => b == 0);
+                Assert.True(Status(wiping).Text == "Wiping Complete, 100% Verified!", string.Join("|", boxes.Texts));
+                AssertThird(Desk.Image(dir, 1), 96, b => b == 0);
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 GC.Collect();
+                Assert.False(verify.Checked);
+                Assert.False(Wipe(main, 1, boxes, 7).verifyWipe);
+            }
+        }
+
+        [Fact]
+        public void Zero_after_random_or_custom_gives_a_zero_wipe()
+        {
+            string dir = Desk.Images(8, 96, 96);
+            using (var main = new Main())
+            using (var boxes = new Boxes("OK", "Yes", "OK", "OK", "Yes"))
+            {
+                main.Show();
+                Desk.Get<RadioButton>(main, "randomRadioButton").Checked = true;
+                Desk.Get<RadioButton>(main, "zeroRadioButton").Checked = true;
+                Wipe(main, 1, boxes, 3);
+                Desk.Get<RadioButton>(main, "customRadioButton").Checked = true;
+                Desk.Get<TextBox>(main, "newPatternMaskedTextBox").Text = "A";
+                Desk.Get<RadioButton>(main, "zeroRadioButton").Checked = true;
+                Wipe(main, 2, boxes, 6);
+                AssertThird(Desk.Image(dir, 1), 96, b => b == 0);
+                AssertThird(Desk.Image(dir, 2), 96, b => b == 0);
             }
         }
 
         [Fact]
         public void Three_passes_stay_within_the_third_and_are_counted()
         {
-            string dir = Desk.Images(8, 24);
+            string dir = Desk.Images(8, 96);
             using (var main = new Main())
             using (var boxes = new Boxes("OK", "Yes"))
             {
                 main.Show();
                 Desk.Get<ToolStripMenuItem>(main, "multipleWipesToolStripMenuItem").PerformClick();
                 Wipe(main, 1, boxes, 3);
-                AssertThird(Desk.Image(dir, 1), 24, b => b == 0);
+                AssertThird(Desk.Image(dir, 1), 96, b => b == 0);
                 Assert.Contains("\tNumber of Complete Wipes: 3", Desk.Log());
             }
         }
@@ -146,24 +168,22 @@ namespace MultiWipe.Tests
         public void Abort_cancels_the_wipe_and_View_Log_shows_the_log()
         {
             string dir = Desk.Images(8, 8);
-            using (var image = File.OpenWrite(Desk.Image(dir, 1)))
-                image.SetLength(3L << 30);
+            Desk.Pipe(dir, 1);
             using (var main = new Main())
             using (var boxes = new Boxes("OK", "Yes", "OK", "Yes"))
             {
                 main.Show();
                 WipingWindow wiping = Wipe(main, 1, boxes, 2);
                 wiping.Close();
-                Desk.Until(() => boxes.Texts.Count == 3);
                 Assert.Equal("You must abort the wiping first!", boxes.Texts[2]);
                 Assert.False(wiping.IsDisposed);
                 Desk.Click(wiping, "abortButton");
-                Desk.Until(() => boxes.Texts.Count == 4);
+                Assert.Equal("Do you really want to abort the wipe?", boxes.Texts[3]);
                 Assert.Equal("Wipe Cancelled!", Status(wiping).Text);
                 Assert.Contains("\tThis Wipe Was Aborted!", Desk.Log());
                 Desk.Click(wiping, "viewLogButton");
-                Desk.Until(() => boxes.Texts.Count == 5);
                 Assert.Equal(Desk.Log(), boxes.Texts[4]);
+                Desk.Drain(dir, 1);
             }
         }
     }

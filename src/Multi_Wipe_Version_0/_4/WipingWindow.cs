@@ -554,8 +554,9 @@ namespace Multi_Wipe_Version_0._4
                 {
                     // After a failed verify, both streams step back one buffer from count (or to 0
                     // near the start), so the failed block is written and checked again. A pass
-                    // starts with count at 0, so both streams go back to the drive's start.
-                    if (badSectorVerify || count == 0)
+                    // after the first starts with count at 0, so both streams go back to the
+                    // drive's start.
+                    if (badSectorVerify || (count == 0 && wipeCount > 0))
                     {
                         if (count >= buf1.Length)
                         {
@@ -746,8 +747,9 @@ namespace Multi_Wipe_Version_0._4
 
                 do
                 {
-                    // Each pass starts with count at 0, so the stream goes back to the drive's start.
-                    if (firstSectorAfterBad || count == 0)
+                    // A pass after the first starts with count at 0, so the stream goes back to
+                    // the drive's start.
+                    if (firstSectorAfterBad || (count == 0 && wipeCount > 0))
                     {
                         fs.Seek(count, SeekOrigin.Begin);
                     }
@@ -980,6 +982,22 @@ namespace Multi_Wipe_Version_0._4
 
             if (!abortPushed)
             {
+                // The status is set first, right after the check, so that an abort from the window
+                // in the meantime is not overwritten.
+                if (numberWipes <= 1)
+                {
+                    if (verifyWipe)
+                        status.Text = "Verification Wiping in Progress...";
+                    else
+                        status.Text = "Wiping in Progress...";
+                }
+                else
+                {
+                    if (verifyWipe)
+                        status.Text = "Verification Wipe Number " + (wipeCount + 1) + " in Progress...";
+                    else
+                        status.Text = "Wipe Number " + (wipeCount + 1) + " in Progress...";
+                }
                 long mb = count / (1024 * 1024);
 
                 megW.Text = "" + mb;
@@ -1008,20 +1026,6 @@ namespace Multi_Wipe_Version_0._4
                     if (sw.Elapsed.TotalSeconds == 0)
                         remainingTime.Text = "Calculating...";
 
-                if (numberWipes <= 1)
-                {
-                    if (verifyWipe)
-                        status.Text = "Verification Wiping in Progress...";
-                    else
-                        status.Text = "Wiping in Progress...";
-                }
-                else
-                {
-                    if (verifyWipe)
-                        status.Text = "Verification Wipe Number " + (wipeCount + 1) + " in Progress...";
-                    else
-                        status.Text = "Wipe Number " + (wipeCount + 1) + " in Progress...";
-                }
                 //progress bar tracking; 21 steps means the disk must be wiped!
                 if (numberWipes == 1 && count > (progressBarTracker + wipingDrive.Size / 21))
                 {
