@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Multi_Wipe_Version_0._4;
 using Xunit;
@@ -90,17 +91,25 @@ namespace MultiWipe.Tests
             using (var boxes = new Boxes("Yes", "OK", "Yes", "OK", "OK", "Yes"))
             {
                 main.Show();
-                var verify = Desk.Get<CheckBox>(main, "verifyCheckBox");
-                verify.Checked = true;
-                WipingWindow wiping = Wipe(main, 1, boxes, 4);
-                Assert.True(Status(wiping).Text == "Wiping Complete, 100% Verified!", string.Join("|", boxes.Texts));
-                AssertThird(Desk.Image(dir, 1), 96, b => b == 0);
+                VerifiedWipe(main, boxes, dir);
+                Assert.False(Desk.Get<CheckBox>(main, "verifyCheckBox").Checked);
+                Assert.False(Wipe(main, 1, boxes, 7).verifyWipe);
+                // The verified wipe's window is gone; collecting its streams must not end the process.
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 GC.Collect();
-                Assert.False(verify.Checked);
-                Assert.False(Wipe(main, 1, boxes, 7).verifyWipe);
+                GC.WaitForPendingFinalizers();
             }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void VerifiedWipe(Main main, Boxes boxes, string dir)
+        {
+            Desk.Get<CheckBox>(main, "verifyCheckBox").Checked = true;
+            WipingWindow wiping = Wipe(main, 1, boxes, 4);
+            Assert.Equal("Wiping Complete, 100% Verified!", Status(wiping).Text);
+            AssertThird(Desk.Image(dir, 1), 96, b => b == 0);
+            wiping.Close();
         }
 
         [Fact]
