@@ -13,7 +13,7 @@ using Xunit;
 namespace MultiWipe.Tests
 {
     /// <summary>
-    /// Disk images, working folder and form access for the tests, as ../shared/HOST.md lays out.
+    /// Disk images, working folder and form access for the tests.
     /// </summary>
     static class Desk
     {
@@ -24,9 +24,6 @@ namespace MultiWipe.Tests
         {
             // Mono's registry, which holds the stand-in default browser.
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "stubs", "registry"));
-            // Wipe threads show message boxes of their own; Mono's X input method does not bear
-            // two threads at once.
-            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
         }
 
         static string FindRoot()
@@ -124,8 +121,7 @@ namespace MultiWipe.Tests
 
         /// <summary>
         /// Waits until done() holds, pumping this thread's messages as the program's message loop
-        /// would, but not while a wipe runs: its thread updates the windows directly, and Mono's
-        /// painting does not bear that at the same time. Fails after a minute.
+        /// would; a wipe's thread hands its changes to its window through them. Fails after a minute.
         /// </summary>
         public static void Until(Func<bool> done)
         {
@@ -133,9 +129,8 @@ namespace MultiWipe.Tests
             while (!done())
             {
                 Assert.True(DateTime.Now < end, "timed out");
-                if (Multi_Wipe_Version_0._4.GlobalVariables.WipesInProgress.Count == 0)
-                    Application.DoEvents();
-                Thread.Sleep(20);
+                Application.DoEvents();
+                Thread.Sleep(1);
             }
         }
     }

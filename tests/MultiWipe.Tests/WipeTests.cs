@@ -148,6 +148,33 @@ namespace MultiWipe.Tests
         }
 
         [Fact]
+        public void After_an_abort_during_a_wipe_a_wipe_of_many_updates_completes()
+        {
+            string dir = Desk.Images(8);
+            // Large sparse drives: one gives a wipe of many updates, the other is still being
+            // written when Abort comes.
+            for (int drive = 1; drive <= 2; drive++)
+                using (var image = new FileStream(Desk.Image(dir, drive), FileMode.Create))
+                    image.SetLength(drive == 1 ? 768L << 20 : 3L << 30);
+            using (var main = new Main())
+            using (var boxes = new Boxes("OK", "Yes", "Yes", "OK", "Yes"))
+            {
+                main.Show();
+                var passes = Desk.Get<ToolStripMenuItem>(main, "multipleWipesToolStripMenuItem");
+                Desk.Get<NumericUpDown>(main, "numberofWipesNumericUpDown").Value = 9;
+                passes.PerformClick();
+                WipingWindow wiping = Wipe(main, 2, boxes, 2);
+                Desk.Until(() => Desk.Get<Label>(wiping, "megW").Text != "Loading, Please Wait...");
+                Desk.Click(wiping, "abortButton");
+                Assert.Equal("Wipe Cancelled!", Status(wiping).Text);
+                wiping.Close();
+                passes.PerformClick();
+                Assert.Equal("Wiping Complete!", Status(Wipe(main, 1, boxes, 6)).Text);
+                Assert.Contains("\tNumber of Complete Wipes: 9", Desk.Log());
+            }
+        }
+
+        [Fact]
         public void Wipe_refuses_the_boot_drive_a_drive_being_wiped_and_a_no()
         {
             string dir = Desk.Images(8, 8);

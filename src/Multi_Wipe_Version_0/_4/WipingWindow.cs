@@ -295,9 +295,8 @@ namespace Multi_Wipe_Version_0._4
         bool registeredVersion = false;
 
         /// <summary>
-        /// Copies the chosen options, registers the drive in WipesInProgress, then starts two
-        /// threads: one fills in labels and the timer, and the other runs the wipe (verifying or
-        /// plain).
+        /// Copies the chosen options, registers the drive in WipesInProgress, fills in the labels
+        /// and starts the timer, then starts the thread that runs the wipe (verifying or plain).
         /// </summary>
         public WipingWindow(ref Win32_DiskDrive selectedDrive, ref int numWipes, 
             ref bool random, ref char newPattern, ref bool verify, ref bool newPatternBool, 
@@ -323,13 +322,9 @@ namespace Multi_Wipe_Version_0._4
             autoRetryVerifyError = autoRetryVerifyErrorOption;
             timesToRetry = timeToRetryOption;
             GlobalVariables.WipesInProgress.Add(wipingDrive.Name);
-            // Both threads set control text directly, which this setting allows without a
-            // cross-thread exception.
             Control.CheckForIllegalCrossThreadCalls = false;
 
-            ThreadStart wipingThreadStart = new ThreadStart(StartWipingWindow);
-            Thread wipingThread = new Thread(wipingThreadStart);
-            wipingThread.Start();
+            StartWipingWindow();
 
             ThreadStart threadStart;
             if (verifyWipe)
@@ -338,6 +333,8 @@ namespace Multi_Wipe_Version_0._4
                 threadStart = new ThreadStart(WipeDrive);
             
             Thread thread = new Thread(threadStart);
+            // The wipe ends with the program, as Exit warns, even while it waits on this window.
+            thread.IsBackground = true;
             thread.Start();
         }
 
@@ -368,7 +365,7 @@ namespace Multi_Wipe_Version_0._4
                 {
                     SetLabelDelegate set = new SetLabelDelegate(SetLabel);
                     // The timer fires on a pool thread, so the update is sent to the UI thread.
-                    this.Invoke(set);
+                    time.Invoke(set);
                 }
                 else
                 {
@@ -382,6 +379,18 @@ namespace Multi_Wipe_Version_0._4
         }
 
         private delegate void SetLabelDelegate();
+
+        /// <summary>
+        /// Runs a change to the window, or a message box, on the window's thread, as SetLabel does
+        /// for the elapsed time. The wipe thread waits until it is done.
+        /// </summary>
+        private void OnWindowThread(MethodInvoker change)
+        {
+            if (status.InvokeRequired)
+                status.Invoke(change);
+            else
+                change();
+        }
 
         public void StartTimer()
         {
@@ -600,22 +609,25 @@ namespace Multi_Wipe_Version_0._4
                 // runs, so the completion steps are skipped.
                 if (!abortPushed)
                 {
-                    sw.Stop();
-                    complete = true;
-                    // Setting abortPushed on success lets the window close, since the Closing
-                    // handler blocks until it is true.
-                    abortPushed = true;
-                    GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
-                    abortButton.Text = "Exit";
-                    status.Text = "Wiping Complete, 100% Verified!";
-                    // The log is written before wipeCount is reset, so it counts the passes made.
-                    EndofWipeLog();
-                    if (!registeredVersion)
+                    OnWindowThread(delegate
                     {
-                        MessageBox.Show("33% of this drive was successfully wiped!"+Environment.NewLine+"For full functionality, please register this version of Multi-Wipe!",
-                            "Multi-Wipe", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        wipeCount = 0;
-                    }
+                        sw.Stop();
+                        complete = true;
+                        // Setting abortPushed on success lets the window close, since the Closing
+                        // handler blocks until it is true.
+                        abortPushed = true;
+                        GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
+                        abortButton.Text = "Exit";
+                        status.Text = "Wiping Complete, 100% Verified!";
+                        // The log is written before wipeCount is reset, so it counts the passes made.
+                        EndofWipeLog();
+                        if (!registeredVersion)
+                        {
+                            MessageBox.Show("33% of this drive was successfully wiped!"+Environment.NewLine+"For full functionality, please register this version of Multi-Wipe!",
+                                "Multi-Wipe", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            wipeCount = 0;
+                        }
+                    });
                     
                 }
             }
@@ -630,22 +642,29 @@ namespace Multi_Wipe_Version_0._4
                 
                 if (!autoRetryVerifyError) //if automatically retry option is off, this will trigger
                 {
-                    DialogResult result = MessageBox.Show("Verification failed at sector " + badSectorWrite
-                    + "! " + Environment.NewLine + "Would you like retry the sector or cancel the wipe?", "Error!",
-                    MessageBoxButtons.RetryCancel, MessageBoxIcon.Error);
+                    DialogResult result = DialogResult.None;
+                    OnWindowThread(delegate
+                    {
+                        result = MessageBox.Show("Verification failed at sector " + badSectorWrite
+                        + "! " + Environment.NewLine + "Would you like retry the sector or cancel the wipe?", "Error!",
+                        MessageBoxButtons.RetryCancel, MessageBoxIcon.Error);
+                    });
 
                     if (result == DialogResult.Cancel)
                     {
-                        abortPushed = true;
-                        // Pushing count to the drive size makes any later loop check fail, and it
-                        // fills the remaining-time figures.
-                        count = wipingDrive.Size;
-                        abortButton.Text = "Exit";
-                        status.Text = "Wipe Cancelled!";
-                        GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
+                        OnWindowThread(delegate
+                        {
+                            abortPushed = true;
+                            // Pushing count to the drive size makes any later loop check fail, and it
+                            // fills the remaining-time figures.
+                            count = wipingDrive.Size;
+                            abortButton.Text = "Exit";
+                            status.Text = "Wipe Cancelled!";
+                            GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
 
-                        EndofWipeLog();
-                        WriteToLog("\tThis wipe was cancelled after a verification failure!");
+                            EndofWipeLog();
+                            WriteToLog("\tThis wipe was cancelled after a verification failure!");
+                        });
                     }
                     else if (result == DialogResult.Retry)
                     {
@@ -667,36 +686,45 @@ namespace Multi_Wipe_Version_0._4
 
             catch (FileNotFoundException) //if the drive is disconnected
             {
-                sw.Stop();
-                MessageBox.Show(dname+" has been disconnected!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                abortPushed = true;
-                abortButton.Text = "Exit";
-                GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
-                EndofWipeLog();
-                WriteToLog("\tERROR: This drive was disconnected during the wipe!" + Environment.NewLine);
+                OnWindowThread(delegate
+                {
+                    sw.Stop();
+                    MessageBox.Show(dname+" has been disconnected!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    abortPushed = true;
+                    abortButton.Text = "Exit";
+                    GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
+                    EndofWipeLog();
+                    WriteToLog("\tERROR: This drive was disconnected during the wipe!" + Environment.NewLine);
+                });
             }
 
             catch (ArgumentOutOfRangeException) //I've only seen this one once. Not sure the cause.
             {
-                sw.Stop();
-                MessageBox.Show("Unable to access "+dname, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                abortPushed = true;
-                GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
-                EndofWipeLog();
-                WriteToLog("\tERROR: This drive could not be accessed!" + Environment.NewLine);
+                OnWindowThread(delegate
+                {
+                    sw.Stop();
+                    MessageBox.Show("Unable to access "+dname, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    abortPushed = true;
+                    GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
+                    EndofWipeLog();
+                    WriteToLog("\tERROR: This drive could not be accessed!" + Environment.NewLine);
+                });
             }
 
             catch (Exception) //all other unkown exceptions
             {
-                sw.Stop();
-                MessageBox.Show("An unknown error has occurred with " + dname + "!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                abortPushed = true;
-                abortButton.Text = "Exit";
-                GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
-                // Lowering Capacity throws if it would drop below Count.
-                GlobalVariables.WipesInProgress.Capacity -= 1;
-                EndofWipeLog();
-                WriteToLog("\tERROR: An unknown error occurred during this wipe!" + Environment.NewLine);
+                OnWindowThread(delegate
+                {
+                    sw.Stop();
+                    MessageBox.Show("An unknown error has occurred with " + dname + "!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    abortPushed = true;
+                    abortButton.Text = "Exit";
+                    GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
+                    // Lowering Capacity throws if it would drop below Count.
+                    GlobalVariables.WipesInProgress.Capacity -= 1;
+                    EndofWipeLog();
+                    WriteToLog("\tERROR: An unknown error occurred during this wipe!" + Environment.NewLine);
+                });
             }
         }
         
@@ -767,41 +795,50 @@ namespace Multi_Wipe_Version_0._4
                 while (wipeCount < numberWipes);
                 if (!abortPushed)
                 {
-                    sw.Stop();
-                    complete = true;
-                    GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
-                    abortPushed = true;
-                    abortButton.Text = "Exit";
-                    status.Text = "Wiping Complete!";
-                    EndofWipeLog();
-                    if (!registeredVersion)
+                    OnWindowThread(delegate
                     {
-                        MessageBox.Show("33% of this drive was successfully wiped!" + Environment.NewLine + "For full functionality, please register this version of Multi-Wipe!",
-                            "Multi-Wipe", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        wipeCount = 0;
-                    }
+                        sw.Stop();
+                        complete = true;
+                        GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
+                        abortPushed = true;
+                        abortButton.Text = "Exit";
+                        status.Text = "Wiping Complete!";
+                        EndofWipeLog();
+                        if (!registeredVersion)
+                        {
+                            MessageBox.Show("33% of this drive was successfully wiped!" + Environment.NewLine + "For full functionality, please register this version of Multi-Wipe!",
+                                "Multi-Wipe", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            wipeCount = 0;
+                        }
+                    });
                 }
             }
 
             catch (FileNotFoundException)
             {
-                sw.Stop();
-                MessageBox.Show(dname + " has been disconnected!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                abortPushed = true;
-                abortButton.Text = "Exit";
-                GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
-                EndofWipeLog();
-                WriteToLog("\tERROR: This drive was disconnected during the wipe!" + Environment.NewLine);
+                OnWindowThread(delegate
+                {
+                    sw.Stop();
+                    MessageBox.Show(dname + " has been disconnected!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    abortPushed = true;
+                    abortButton.Text = "Exit";
+                    GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
+                    EndofWipeLog();
+                    WriteToLog("\tERROR: This drive was disconnected during the wipe!" + Environment.NewLine);
+                });
             }
             catch (ArgumentOutOfRangeException)
             {
-                sw.Stop();
-                MessageBox.Show("Unable to access " + dname, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                abortPushed = true;
-                abortButton.Text = "Exit";
-                GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
-                EndofWipeLog();
-                WriteToLog("\tERROR: This drive could not be accessed!" + Environment.NewLine);
+                OnWindowThread(delegate
+                {
+                    sw.Stop();
+                    MessageBox.Show("Unable to access " + dname, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    abortPushed = true;
+                    abortButton.Text = "Exit";
+                    GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
+                    EndofWipeLog();
+                    WriteToLog("\tERROR: This drive could not be accessed!" + Environment.NewLine);
+                });
 
             }
             catch (IOException) //normally bad sector exception
@@ -834,15 +871,18 @@ namespace Multi_Wipe_Version_0._4
                     // full size, and the method returns with no further recursion.
                     if (consecutiveBadSectorCounter >= 1001) //if number of consecutive bad sectors is 1001, trigger max bad sectors message and stop.
                     {
-                        abortPushed = true;
-                        sw.Stop();
-                        GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
-                        status.Text = "Drive Could Not Be Wiped!";
+                        OnWindowThread(delegate
+                        {
+                            abortPushed = true;
+                            sw.Stop();
+                            GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
+                            status.Text = "Drive Could Not Be Wiped!";
                        
-                        abortButton.Text = "Exit";
-                        badSectorLabel.Text = "Bad Sectors: >1000";
-                        EndofWipeLog();
-                        count = wipingDrive.Size;
+                            abortButton.Text = "Exit";
+                            badSectorLabel.Text = "Bad Sectors: >1000";
+                            EndofWipeLog();
+                            count = wipingDrive.Size;
+                        });
                         return;
                     }
                     else if (consecutiveBadSectorCounter >= 100) //Skip more bad sectors to help reduce time to write when a lot of bad sectors exist in a row
@@ -900,7 +940,10 @@ namespace Multi_Wipe_Version_0._4
                 // The resumed write first seeks the stream to count.
                 firstSectorAfterBad = true;
 
-                badSectorLabel.Text = "Bad Sectors: " + numBadSectors;
+                OnWindowThread(delegate
+                {
+                    badSectorLabel.Text = "Bad Sectors: " + numBadSectors;
+                });
 
                 badSectors += badSectorWrite + ",";
 
@@ -921,14 +964,17 @@ namespace Multi_Wipe_Version_0._4
             }
             catch (Exception) //unkown exception
             {
-                sw.Stop();
-                MessageBox.Show("An unknown error has occurred with " + dname + "!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                abortPushed = true;
-                abortButton.Text = "Exit";
-                GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
-                GlobalVariables.WipesInProgress.Capacity -= 1;
-                EndofWipeLog();
-                WriteToLog("\tERROR: An unknown error occurred during this wipe!" + Environment.NewLine);
+                OnWindowThread(delegate
+                {
+                    sw.Stop();
+                    MessageBox.Show("An unknown error has occurred with " + dname + "!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    abortPushed = true;
+                    abortButton.Text = "Exit";
+                    GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
+                    GlobalVariables.WipesInProgress.Capacity -= 1;
+                    EndofWipeLog();
+                    WriteToLog("\tERROR: An unknown error occurred during this wipe!" + Environment.NewLine);
+                });
             }
 
         }
@@ -976,6 +1022,13 @@ namespace Multi_Wipe_Version_0._4
         /// </summary>
         public void UpdateStats(double secs)
         {
+            // The labels change on the window's thread. Once abortPushed is set nothing changes
+            // here, so nothing is handed to a window that may have closed.
+            if (!abortPushed && status.InvokeRequired)
+            {
+                status.Invoke(new Action<double>(UpdateStats), secs);
+                return;
+            }
             long t = (long)sw.Elapsed.TotalSeconds;
             // Read before any reset below, so it includes the bytes of the pass just ended.
             progressBarTotalCount = totalCount + count;
