@@ -112,5 +112,33 @@ namespace MultiWipe.Tests
                 Assert.True(main.Visible);
             }
         }
+
+        [Fact]
+        public void Closing_during_two_wipes_and_Yes_aborts_both()
+        {
+            string dir = Desk.Images(8);
+            // Large sparse drives, so that both wipes still run when the window closes.
+            for (int drive = 1; drive <= 2; drive++)
+                using (var image = new FileStream(Desk.Image(dir, drive), FileMode.Create))
+                    image.SetLength(3L << 30);
+            using (var main = new Main())
+            using (var boxes = new Boxes("OK", "Yes", "OK", "Yes", "Yes"))
+            {
+                main.Show();
+                Desk.Get<NumericUpDown>(main, "numberofWipesNumericUpDown").Value = 9;
+                for (int drive = 1; drive <= 2; drive++)
+                {
+                    Desk.Get<ToolStripMenuItem>(main, "multipleWipesToolStripMenuItem").PerformClick();
+                    WipingWindow wiping = WipeTests.Wipe(main, drive, boxes, 2 * drive);
+                    Desk.Until(() => Desk.Get<Label>(wiping, "megW").Text != "Loading, Please Wait...");
+                }
+                // As the close box closes it: Closing is raised without Application.Exit.
+                main.Close();
+                Assert.StartsWith("Warning! You will lose any wipes in progess!", boxes.Texts[4]);
+                Assert.Empty(Application.OpenForms.OfType<WipingWindow>());
+                Assert.Empty(GlobalVariables.WipesInProgress);
+                Assert.Contains("\tThis Wipe Was Aborted!", Desk.Log());
+            }
+        }
     }
 }

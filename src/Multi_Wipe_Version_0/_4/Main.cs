@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Management;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -324,7 +325,10 @@ namespace Multi_Wipe_Version_0._4
             if (GlobalVariables.WipesInProgress.Count > 0)
             {
                 if (MessageBox.Show("Warning! You will lose any wipes in progess!" + Environment.NewLine + "Are you sure you want to close Multi-Wipe?", "Multi-Wipe", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    CancelWipesInProgress();
                     MultiWipeIcon.Dispose();
+                }
                 else
                     e.Cancel = true;
             }
@@ -336,6 +340,7 @@ namespace Multi_Wipe_Version_0._4
             {
                 if (MessageBox.Show("Warning! You will lose any wipes in progess!" + Environment.NewLine + "Are you sure you want to close Multi-Wipe?", "Multi-Wipe", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    CancelWipesInProgress();
                     // Disposing the tray icon before exiting removes it from the notification area
                     // right away.
                     MultiWipeIcon.Dispose();
@@ -347,6 +352,17 @@ namespace Multi_Wipe_Version_0._4
                 MultiWipeIcon.Dispose();
                 Application.Exit();
             }
+        }
+
+        /// <summary>
+        /// Aborts the wipe of every open wipe window whose drive is still being wiped, so that
+        /// closing ends them all. A wipe that has ended is left as it is, and its log with it.
+        /// </summary>
+        private void CancelWipesInProgress()
+        {
+            foreach (WipingWindow window in Application.OpenForms.OfType<WipingWindow>().ToList())
+                if (GlobalVariables.WipesInProgress.Contains(window.wipingDrive.Name))
+                    window.CancelWipeFromMain();
         }
 
         private void verificationOptionsToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -361,7 +377,7 @@ namespace Multi_Wipe_Version_0._4
             {
                 if (MessageBox.Show("Warning! You will lose any wipes in progess!" + Environment.NewLine + "Are you sure you want to close Multi-Wipe?", "Multi-Wipe", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    wiping.CancelWipeFromMain();
+                    CancelWipesInProgress();
                     MultiWipeIcon.Dispose();
                     Application.Exit();
                 }
