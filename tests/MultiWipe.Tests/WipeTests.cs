@@ -35,14 +35,14 @@ namespace MultiWipe.Tests
 
         /// <summary>
         /// The image's bytes up to a third of its size (the part an unlicensed copy wipes) and from
-        /// one buffer past that on; the length must not have changed.
+        /// there on; the length must not have changed.
         /// </summary>
         internal static void AssertThird(string image, int megabytes, Func<byte, bool> wiped)
         {
             byte[] bytes = File.ReadAllBytes(image);
             Assert.Equal(megabytes << 20, bytes.Length);
             Assert.True(bytes.Take(bytes.Length / 3).All(wiped));
-            Assert.True(bytes.Skip(bytes.Length / 3 + Buffer).All(b => b == 0xFF));
+            Assert.True(bytes.Skip(bytes.Length / 3).All(b => b == 0xFF));
         }
 
         [Fact]
@@ -102,6 +102,25 @@ namespace MultiWipe.Tests
             }
         }
 
+        [Fact]
+        public void Verified_wipe_of_a_drive_that_cannot_be_opened_ends_in_an_error()
+        {
+            string dir = Desk.Images(8, 8);
+            using (var main = new Main())
+            using (var boxes = new Boxes("Yes", "OK", "Yes", "OK"))
+            {
+                main.Show();
+                // Listed, then gone: opening it gives the invalid handle.
+                File.Delete(Desk.Image(dir, 1));
+                Desk.Get<CheckBox>(main, "verifyCheckBox").Checked = true;
+                WipingWindow wiping = Wipe(main, 1, boxes, 4);
+                Assert.Equal("An unknown error has occurred with Disk Image!", boxes.Texts[3]);
+                Assert.Equal("Exit", Desk.Get<Button>(wiping, "abortButton").Text);
+                Assert.Empty(GlobalVariables.WipesInProgress);
+                Assert.Contains("\tERROR: An unknown error occurred during this wipe!", Desk.Log());
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         static void VerifiedWipe(Main main, Boxes boxes, string dir)
         {
@@ -135,14 +154,20 @@ namespace MultiWipe.Tests
         [Fact]
         public void Three_passes_stay_within_the_third_and_are_counted()
         {
-            string dir = Desk.Images(8, 96);
+            string dir = Desk.Images(8, 96, 96);
             using (var main = new Main())
-            using (var boxes = new Boxes("OK", "Yes"))
+            using (var boxes = new Boxes("OK", "Yes", "OK", "Yes", "OK", "Yes"))
             {
                 main.Show();
                 Desk.Get<ToolStripMenuItem>(main, "multipleWipesToolStripMenuItem").PerformClick();
                 Wipe(main, 1, boxes, 3);
                 AssertThird(Desk.Image(dir, 1), 96, b => b == 0);
+                Assert.Contains("\tNumber of Complete Wipes: 3", Desk.Log());
+                // Verified passes, too, each start again at the drive's start.
+                Desk.Get<ToolStripMenuItem>(main, "multipleWipesToolStripMenuItem").PerformClick();
+                Desk.Get<CheckBox>(main, "verifyCheckBox").Checked = true;
+                Assert.Equal("Wiping Complete, 100% Verified!", Status(Wipe(main, 2, boxes, 7)).Text);
+                AssertThird(Desk.Image(dir, 2), 96, b => b == 0);
                 Assert.Contains("\tNumber of Complete Wipes: 3", Desk.Log());
             }
         }

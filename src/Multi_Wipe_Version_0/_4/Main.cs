@@ -187,7 +187,7 @@ namespace Multi_Wipe_Version_0._4
             {
                 // These exception types only act as signals that choose which message box the
                 // catch blocks below show.
-                if (driveComboBox.SelectedItem.ToString().Contains(bootDisk))
+                if (driveComboBox.SelectedItem.ToString().StartsWith(bootDisk + "  --  "))
                     throw new AccessViolationException();
                 // WipesInProgress is keyed by the full device name, for example
                 // "\\.\PHYSICALDRIVE1", not by the shortened combo text.

@@ -61,8 +61,8 @@ namespace Multi_Wipe_Version_0._4
         {
             _userName = userName;
             _password = password;
-            // "." stands for the local machine, so credentials are sent without building a remote
-            // path.
+            // "." stands for the local machine, which keeps the default scope: WMI refuses
+            // credentials on local connections.
             _machineName = ".";
         }
         public Win32_DiskDrive(string machineName, string userName, string password)
@@ -99,21 +99,23 @@ namespace Multi_Wipe_Version_0._4
         }
         private void ConfigureScope(ManagementObjectSearcher searcher)
         {
-            // Credentials are applied only when a non-blank user name is given; otherwise the
-            // searcher keeps its default local scope.
-            if (_userName != null && _password != null && _userName.Trim().Length > 0 && _userName.Trim().Length > 0)
+            // A remote machine name gets its own scope; the local machine ("" or ".") keeps the
+            // searcher's default local scope. Credentials are applied only when a non-blank user
+            // name is given; otherwise the current user's are used.
+            if (!string.IsNullOrEmpty(_machineName) && _machineName != ".")
             {
                 var path = new ManagementPath();
 
-                // An empty path keeps the local default namespace. TrimStart accepts the machine
-                // name with or without leading backslashes, so "\\\\host" and "host" give the same
-                // path.
-                if (_machineName != ".")
-                    path.Path = string.Format(@"\\{0}\root\cimv2", _machineName.TrimStart('\\'));
+                // TrimStart accepts the machine name with or without leading backslashes, so
+                // "\\\\host" and "host" give the same path.
+                path.Path = string.Format(@"\\{0}\root\cimv2", _machineName.TrimStart('\\'));
 
                 var options = new ConnectionOptions();
-                options.Username = _userName;
-                options.Password = _password;
+                if (_userName != null && _password != null && _userName.Trim().Length > 0 && _userName.Trim().Length > 0)
+                {
+                    options.Username = _userName;
+                    options.Password = _password;
+                }
 
                 var scope = new ManagementScope(path, options);
                 searcher.Scope = scope;

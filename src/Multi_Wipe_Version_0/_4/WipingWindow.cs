@@ -248,7 +248,7 @@ namespace Multi_Wipe_Version_0._4
         int wipeCount = 0;
         long multipleWipeSecondsTracker = 0; //Need to keep up with seconds when multiple wipes occur
         public int consecutiveBadSectorCounter = 0; //to see if drive cannot be wiped
-        int timesRetried=0; //Another bad sector tracker, this keeps up with retries of a bad sector if the skipbadsector option is off
+        int timesRetried=0; //Another bad sector tracker, this keeps up with retries of a bad sector if the skipbadsector option is off, and with automatic retries of a block that failed verification
 
         public long pauseCount = 0;
 
@@ -514,36 +514,36 @@ namespace Multi_Wipe_Version_0._4
         /// </summary>
         private void VerifyWipeDrive()
         {
-            // The pattern buffer, handle and stream are built only on the first call. Retries
-            // re-enter this method recursively and must reuse them, so count and wipeCount keep
-            // the position reached.
-            if (firstTime)
-            {
-                int bufSizeMultiplier = 1024;
-                int bufSize = GetBufferSize(bufSizeMultiplier);
-                buf1 = new byte[bufSize];
-
-                for (int i = 0; i < buf1.Length; i++)
-                {
-                    if (randomPattern)
-                        buf1[i] = ReturnPattern(GetRandom());
-         
-                    else if (newPatternBoolean)
-                        buf1[i] = ReturnPattern(newWipePattern);
-                    else
-                        buf1[i] = 0x00;
-                }
-
-                
-                handle = ReturnHandle();
-                fs = ReturnFileStream(handle);
-                WriteToLog("Multi-Wipe Logging for " + wipingDrive.Model + Environment.NewLine);
-                WriteToLog("\tBuffer Size: "+buf1.Length/1024+ " KB" + Environment.NewLine);
-                WriteToLog("\tVerification Wipe Started: " + DateTime.Now + Environment.NewLine);
-                firstTime = false;
-            }
             try
             {
+                // The pattern buffer, handle and stream are built only on the first call. Retries
+                // re-enter this method recursively and must reuse them, so count and wipeCount keep
+                // the position reached.
+                if (firstTime)
+                {
+                    int bufSizeMultiplier = 1024;
+                    int bufSize = GetBufferSize(bufSizeMultiplier);
+                    buf1 = new byte[bufSize];
+
+                    for (int i = 0; i < buf1.Length; i++)
+                    {
+                        if (randomPattern)
+                            buf1[i] = ReturnPattern(GetRandom());
+         
+                        else if (newPatternBoolean)
+                            buf1[i] = ReturnPattern(newWipePattern);
+                        else
+                            buf1[i] = 0x00;
+                    }
+
+                
+                    handle = ReturnHandle();
+                    fs = ReturnFileStream(handle);
+                    WriteToLog("Multi-Wipe Logging for " + wipingDrive.Model + Environment.NewLine);
+                    WriteToLog("\tBuffer Size: "+buf1.Length/1024+ " KB" + Environment.NewLine);
+                    WriteToLog("\tVerification Wipe Started: " + DateTime.Now + Environment.NewLine);
+                    firstTime = false;
+                }
                 long readAndWriteSize;
                 // Unregistered copies stop after a third of the drive. Example: a 300 GB drive
                 // stops near 100 GB.
@@ -561,16 +561,16 @@ namespace Multi_Wipe_Version_0._4
 
                 do
                 {
-                    // After a failed verify, both streams step back one buffer from count (or to 0
-                    // near the start), so the failed block is written and checked again. A pass
+                    // After a failed verify, both streams go back to count, where the failed block
+                    // starts, so that block is written and checked again. A pass
                     // after the first starts with count at 0, so both streams go back to the
                     // drive's start.
                     if (badSectorVerify || (count == 0 && wipeCount > 0))
                     {
                         if (count >= buf1.Length)
                         {
-                            fs.Seek(count - buf1.Length, SeekOrigin.Begin);
-                            fs2.Seek(count - buf1.Length, SeekOrigin.Begin);
+                            fs.Seek(count, SeekOrigin.Begin);
+                            fs2.Seek(count, SeekOrigin.Begin);
                         }
                         else
                         {
@@ -591,6 +591,7 @@ namespace Multi_Wipe_Version_0._4
                         if (CompareByteArray(buf2, buf1))
                         {
                             count += buf1.Length;
+                            timesRetried = 0;
                             // A zero argument means an in-pass update, which does not roll count
                             // into totalCount.
                             UpdateStats(0);
@@ -598,7 +599,7 @@ namespace Multi_Wipe_Version_0._4
                         else
                             throw new ArrayTypeMismatchException();
                     }
-                    while (count <= readAndWriteSize);
+                    while (count < readAndWriteSize);
                     wipeCount++;
                     // Passing the elapsed seconds marks the end of a pass. UpdateStats then adds
                     // count to totalCount, resets count, and times the next pass from this point.
@@ -638,9 +639,9 @@ namespace Multi_Wipe_Version_0._4
                 badSectorVerify = true;
                 // Byte offset to sector number. Example: count 1,048,576 with 512-byte sectors
                 // gives sector 2048.
-                int badSectorWrite = (int)Math.Truncate((decimal)count/wipingDrive.BytesPerSector);
+                long badSectorWrite = (long)Math.Truncate((decimal)count/wipingDrive.BytesPerSector);
                 
-                if (!autoRetryVerifyError) //if automatically retry option is off, this will trigger
+                if (!autoRetryVerifyError || timesRetried >= timesToRetry) //if automatically retry option is off, or the block has failed each automatic retry, this will trigger
                 {
                     DialogResult result = DialogResult.None;
                     OnWindowThread(delegate
@@ -678,6 +679,7 @@ namespace Multi_Wipe_Version_0._4
                 }
                 else
                 {
+                    timesRetried += 1;
                     sw.Start();
                     VerifyWipeDrive();
                 }
@@ -788,7 +790,7 @@ namespace Multi_Wipe_Version_0._4
                         count += buf1.Length;
                         UpdateStats(0);
                     }
-                    while (count <= readAndWriteSize);
+                    while (count < readAndWriteSize);
                     wipeCount++;
                     UpdateStats(sw.Elapsed.TotalSeconds);
                 }
@@ -846,7 +848,7 @@ namespace Multi_Wipe_Version_0._4
 
                 numBadSectors++;
                 exactBadSectors.Capacity = numBadSectors + 1;
-                long badSectorWrite = (int)Math.Truncate((decimal)count / wipingDrive.BytesPerSector);
+                long badSectorWrite = (long)Math.Truncate((decimal)count / wipingDrive.BytesPerSector);
 
                 // The first bad sector only sets lastBadSector. After that, a sector exactly one
                 // skip step past the last one counts as consecutive.
@@ -869,7 +871,7 @@ namespace Multi_Wipe_Version_0._4
                 {
                     // Past 1000 consecutive bad sectors the drive is given up on. count is set to
                     // full size, and the method returns with no further recursion.
-                    if (consecutiveBadSectorCounter >= 1001) //if number of consecutive bad sectors is 1001, trigger max bad sectors message and stop.
+                    if (consecutiveBadSectorCounter >= 1000) //if number of consecutive bad sectors is 1001, trigger max bad sectors message and stop.
                     {
                         OnWindowThread(delegate
                         {
