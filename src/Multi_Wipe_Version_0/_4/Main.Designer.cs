@@ -362,7 +362,7 @@ namespace Multi_Wipe_Version_0._4
             this.MaximizeBox = false;
             this.Name = "Main";
             this.Text = "Multi-Wipe";
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.Form1_Closing);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.Main_Closing);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.driveBox.ResumeLayout(false);

@@ -319,7 +319,7 @@ namespace Multi_Wipe_Version_0._4
             }
         }
 
-        private void Form1_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void Main_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Closing while wipes are running asks the user first. Answering No cancels the close.
             if (GlobalVariables.WipesInProgress.Count > 0)
