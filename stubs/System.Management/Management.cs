@@ -52,7 +52,6 @@ namespace System.Management
         {
             var drives = new List<ManagementObject>();
             var partitions = new List<ManagementObject>();
-            var logicalDisks = new List<ManagementObject>();
             foreach (var image in DiskImages())
             {
                 uint index = image.Key;
@@ -70,13 +69,11 @@ namespace System.Management
                 var logicalDisk = new ManagementObject(new Dictionary<string, object> { { "Name", letter } });
                 partition.AddRelated("Win32_LogicalDisk", logicalDisk);
                 partitions.Add(partition);
-                logicalDisks.Add(logicalDisk);
             }
             switch (className.ToLowerInvariant())
             {
                 case "win32_diskdrive": return drives;
                 case "win32_diskpartition": return partitions;
-                case "win32_logicaldisk": return logicalDisks;
                 default: throw new ManagementException("Invalid class " + className);
             }
         }

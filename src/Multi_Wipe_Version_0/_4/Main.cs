@@ -103,15 +103,11 @@ namespace Multi_Wipe_Version_0._4
                 int sizeTo_iGB = 1024 * 1024 * 1024;
                 double Sizedouble = 0; //not using decimal because don't need that kind of precision
                 int i = 0;
-                ManagementClass driveQuery = new ManagementClass("Win32_Diskdrive");
-                ManagementClass partitionQuery = new ManagementClass("Win32_LogicalDisk");
-                ManagementObjectCollection drives = driveQuery.GetInstances();
                 // Windows always sets SystemDrive, for example "C:".
                 string SystemDrive = Environment.GetEnvironmentVariable("SystemDrive");
                 // Keeps only the drive letter and colon, which is the form Win32_LogicalDisk
                 // reports in Name.
                 SystemDrive = SystemDrive.Remove(2, SystemDrive.Length - 2);
-                i = 0;
                 bool BootDiskFound = false;
                 string[] deviceId;
                 foreach(Win32_DiskDrive disk in disks)
@@ -258,21 +254,15 @@ namespace Multi_Wipe_Version_0._4
             if (numberOfWipesGroupBox.Visible == true)
             {
                 numberOfWipesGroupBox.Visible = false;
-                numberOfWipesGroupBox.Visible = false;
-                numberOfWipesGroupBox.Visible = false;
             }
             else
             {
-                numberOfWipesGroupBox.Visible = true;
-                numberOfWipesGroupBox.Visible = true;
                 numberOfWipesGroupBox.Visible = true;
             }
         }
 
         private void ClearComponents()
         {
-            numberOfWipesGroupBox.Visible = false;
-            numberOfWipesGroupBox.Visible = false;
             numberOfWipesGroupBox.Visible = false;
             newPatternMaskedTextBox.Enabled = false;
             newPatternLabel.Enabled = false;
