@@ -100,8 +100,8 @@ namespace Multi_Wipe_Version_0._4
                 zeroRadioButton.Checked = true;
                 diskinfo = new Win32_DiskDrive();
                 disks = diskinfo.GetList();
-                int sizeTo_iGB = 1024 * 1024 * 1024;
-                double Sizedouble = 0; //not using decimal because don't need that kind of precision
+                int bytesPerGB = 1024 * 1024 * 1024;
+                double sizeInGB = 0; //not using decimal because don't need that kind of precision
                 int i = 0;
                 // Windows always sets SystemDrive, for example "C:".
                 string SystemDrive = Environment.GetEnvironmentVariable("SystemDrive");
@@ -117,45 +117,45 @@ namespace Multi_Wipe_Version_0._4
                     const string DiskIndex = "DiskIndex";
                     const string Win32_Logical_Disk = "Win32_LogicalDisk";
                     const string Name = "Name";
-                    ManagementClass WMI_DDIndexMCPartition = new ManagementClass(Win32_Disk_Partition);
-                    ManagementObjectCollection DDIndex = WMI_DDIndexMCPartition.GetInstances();
+                    ManagementClass partitionClass = new ManagementClass(Win32_Disk_Partition);
+                    ManagementObjectCollection partitions = partitionClass.GetInstances();
                     // The array is sized by the total partition count. i indexes logical disks
                     // within one partition and is reset after each partition.
-                    deviceId = new string[DDIndex.Count];
-                    foreach (ManagementObject DDIndexMO in DDIndex)
+                    deviceId = new string[partitions.Count];
+                    foreach (ManagementObject partition in partitions)
                     {
-                        foreach (ManagementObject DDIndexMOReturn in DDIndexMO.GetRelated(Win32_Logical_Disk))
+                        foreach (ManagementObject logicalDisk in partition.GetRelated(Win32_Logical_Disk))
                         {
                             Application.DoEvents();
-                            deviceId[i] = (string)DDIndexMOReturn[Name];
+                            deviceId[i] = (string)logicalDisk[Name];
                             if (deviceId[i] == SystemDrive)
                             {
                                 // DiskIndex is read as a uint, so the cast expects WMI to return
                                 // that type.
-                                uint DiskIndexuint = (uint)DDIndexMO[DiskIndex];
+                                uint bootDiskIndex = (uint)partition[DiskIndex];
                                 // bootDisk comes from the DiskIndex of the partition that holds
                                 // the system drive letter. The wipe button later matches the combo
                                 // text against it.
-                                bootDisk = "PHYSICALDRIVE" + DiskIndexuint;
+                                bootDisk = "PHYSICALDRIVE" + bootDiskIndex;
                                 // Strips the 4-character device prefix, so "\\.\PHYSICALDRIVE0"
                                 // becomes "PHYSICALDRIVE0" and can be compared with bootDisk.
-                                string temp = disk.Name.Remove(0, 4);
-                                if (temp == bootDisk)
+                                string shortName = disk.Name.Remove(0, 4);
+                                if (shortName == bootDisk)
                                 {
                                     BootDiskFound = true;
                                     // Converts bytes to GiB. For example, 500107862016 /
                                     // 1073741824 gives 465.76, shown with two decimals.
-                                    Sizedouble = (double)disk.Size / (double)sizeTo_iGB;
-                                    driveComboBox.Items.Add(string.Format(temp + "  --  " + disk.Model + "  --  {0:F2} GB", Sizedouble));
+                                    sizeInGB = (double)disk.Size / bytesPerGB;
+                                    driveComboBox.Items.Add(string.Format(shortName + "  --  " + disk.Model + "  --  {0:F2} GB", sizeInGB));
                                 }
                                 BootDiskFound = false;
                                 // A disk is added here only while visiting a partition that holds
                                 // the system drive letter. The Contains check keeps the same entry
                                 // from being added twice.
-                                if (!driveComboBox.Items.Contains(string.Format(disk.Name.Remove(0, 4) + "  --  " + disk.Model + "  --  {0:F2} GB", Sizedouble)) && !BootDiskFound)
+                                if (!driveComboBox.Items.Contains(string.Format(disk.Name.Remove(0, 4) + "  --  " + disk.Model + "  --  {0:F2} GB", sizeInGB)) && !BootDiskFound)
                                 {
-                                    Sizedouble = (double)disk.Size / (double)sizeTo_iGB;
-                                    driveComboBox.Items.Add(string.Format(disk.Name.Remove(0, 4) + "  --  " + disk.Model + "  --  {0:F2} GB", Sizedouble));
+                                    sizeInGB = (double)disk.Size / bytesPerGB;
+                                    driveComboBox.Items.Add(string.Format(disk.Name.Remove(0, 4) + "  --  " + disk.Model + "  --  {0:F2} GB", sizeInGB));
                                 }
                             }
                             i++;
