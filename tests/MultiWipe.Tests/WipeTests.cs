@@ -73,7 +73,7 @@ namespace MultiWipe.Tests
             {
                 main.Show();
                 Desk.Get<RadioButton>(main, "customRadioButton").Checked = true;
-                Desk.Get<TextBox>(main, "newPatternMaskedTextBox").Text = "A";
+                Desk.Get<TextBox>(main, "newPatternTextBox").Text = "A";
                 Wipe(main, 1, boxes, 3);
                 Desk.Get<RadioButton>(main, "randomRadioButton").Checked = true;
                 Wipe(main, 2, boxes, 6);
@@ -143,7 +143,7 @@ namespace MultiWipe.Tests
                 Desk.Get<RadioButton>(main, "zeroRadioButton").Checked = true;
                 Wipe(main, 1, boxes, 3);
                 Desk.Get<RadioButton>(main, "customRadioButton").Checked = true;
-                Desk.Get<TextBox>(main, "newPatternMaskedTextBox").Text = "A";
+                Desk.Get<TextBox>(main, "newPatternTextBox").Text = "A";
                 Desk.Get<RadioButton>(main, "zeroRadioButton").Checked = true;
                 Wipe(main, 2, boxes, 6);
                 AssertThird(Desk.Image(dir, 1), 96, b => b == 0);

@@ -36,7 +36,7 @@ namespace Multi_Wipe_Version_0._4
             this.numberOfWipesLabel = new System.Windows.Forms.Label();
             this.numberofWipesNumericUpDown = new System.Windows.Forms.NumericUpDown();
             this.newPatternGroupBox = new System.Windows.Forms.GroupBox();
-            this.newPatternMaskedTextBox = new System.Windows.Forms.TextBox();
+            this.newPatternTextBox = new System.Windows.Forms.TextBox();
             this.zeroRadioButton = new System.Windows.Forms.RadioButton();
             this.randomRadioButton = new System.Windows.Forms.RadioButton();
             this.customRadioButton = new System.Windows.Forms.RadioButton();
@@ -240,7 +240,7 @@ namespace Multi_Wipe_Version_0._4
             // 
             // newPatternGroupBox
             // 
-            this.newPatternGroupBox.Controls.Add(this.newPatternMaskedTextBox);
+            this.newPatternGroupBox.Controls.Add(this.newPatternTextBox);
             this.newPatternGroupBox.Controls.Add(this.zeroRadioButton);
             this.newPatternGroupBox.Controls.Add(this.randomRadioButton);
             this.newPatternGroupBox.Controls.Add(this.customRadioButton);
@@ -252,13 +252,13 @@ namespace Multi_Wipe_Version_0._4
             this.newPatternGroupBox.TabStop = false;
             this.newPatternGroupBox.Text = "Pattern";
             // 
-            // newPatternMaskedTextBox
+            // newPatternTextBox
             // 
-            this.newPatternMaskedTextBox.Location = new System.Drawing.Point(166, 94);
-            this.newPatternMaskedTextBox.MaxLength = 1;
-            this.newPatternMaskedTextBox.Name = "newPatternMaskedTextBox";
-            this.newPatternMaskedTextBox.Size = new System.Drawing.Size(15, 20);
-            this.newPatternMaskedTextBox.TabIndex = 8;
+            this.newPatternTextBox.Location = new System.Drawing.Point(166, 94);
+            this.newPatternTextBox.MaxLength = 1;
+            this.newPatternTextBox.Name = "newPatternTextBox";
+            this.newPatternTextBox.Size = new System.Drawing.Size(15, 20);
+            this.newPatternTextBox.TabIndex = 8;
             // 
             // zeroRadioButton
             // 
@@ -405,7 +405,7 @@ namespace Multi_Wipe_Version_0._4
         private System.Windows.Forms.NotifyIcon MultiWipeIcon;
         private System.Windows.Forms.ToolStripMenuItem verificationOptionsToolStripMenuItem;
         private System.Windows.Forms.Button exitButton;
-        private System.Windows.Forms.TextBox newPatternMaskedTextBox;
+        private System.Windows.Forms.TextBox newPatternTextBox;
         private System.Windows.Forms.Button refreshButton;
         private System.Windows.Forms.Label statusLabel;
         private System.Windows.Forms.ToolStripMenuItem registerToolStripMenuItem;

@@ -198,17 +198,17 @@ namespace Multi_Wipe_Version_0._4
                     // pass is used. The control limits it to 1 to 9.
                     if (numberOfWipesGroupBox.Visible)
                         Wipes = (int)numberofWipesNumericUpDown.Value;
-                    if (newPatternMaskedTextBox.Enabled)
+                    if (newPatternTextBox.Enabled)
                     {
                         // An empty box or a single space falls back to '0' and leaves
                         // newPatternBool false. MaxLength is 1, so Convert.ToChar receives exactly
                         // one character here.
-                        if (newPatternMaskedTextBox.Text == "" || newPatternMaskedTextBox.Text == " ")
+                        if (newPatternTextBox.Text == "" || newPatternTextBox.Text == " ")
                             newPattern = '0';
                         else
                         {
                             newPatternBool = true;
-                            newPattern = Convert.ToChar(newPatternMaskedTextBox.Text);
+                            newPattern = Convert.ToChar(newPatternTextBox.Text);
                         }
                     }
                     // The bad-sector and retry settings are static, so every wipe window opened
@@ -264,25 +264,25 @@ namespace Multi_Wipe_Version_0._4
         private void ClearComponents()
         {
             numberOfWipesGroupBox.Visible = false;
-            newPatternMaskedTextBox.Enabled = false;
+            newPatternTextBox.Enabled = false;
             newPatternLabel.Enabled = false;
             newPatternBool = false;
             random = false;
             verification = false;
             verifyCheckBox.Checked = false;
-            newPatternMaskedTextBox.Text = "";
+            newPatternTextBox.Text = "";
             newPattern = '0';
         }
 
         private void customRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             newPatternLabel.Enabled = true;
-            newPatternMaskedTextBox.Enabled = true;
+            newPatternTextBox.Enabled = true;
         }
 
         private void randomRadioButton_CheckedChanged(object sender, EventArgs e)
         {
-            newPatternMaskedTextBox.Enabled = false;
+            newPatternTextBox.Enabled = false;
             newPatternLabel.Enabled = false;
             // random follows the Random button, which raises this event when checked and unchecked.
             random = randomRadioButton.Checked;
@@ -290,7 +290,7 @@ namespace Multi_Wipe_Version_0._4
 
         private void zeroRadioButton_CheckedChanged(object sender, EventArgs e)
         {
-            newPatternMaskedTextBox.Enabled = false;
+            newPatternTextBox.Enabled = false;
             newPatternLabel.Enabled = false;
         }
         private void verifyCheckBox_CheckedChanged(object sender, EventArgs e)
