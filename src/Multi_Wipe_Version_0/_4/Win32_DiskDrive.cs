@@ -78,10 +78,10 @@ namespace Multi_Wipe_Version_0._4
             ManagementObjectSearcher searcher =
                 new ManagementObjectSearcher(query);
             ConfigureScope(searcher);
-            var Win32_OperatingSystemList = new List<Win32_DiskDrive>();
+            var driveList = new List<Win32_DiskDrive>();
             foreach (ManagementObject queryObj in searcher.Get())
             {
-                var Win32_Thinggy = new Win32_DiskDrive();
+                var drive = new Win32_DiskDrive();
                 // GetFields returns only public instance fields, so the private credential fields
                 // are never looked up in WMI. A public field with no matching WMI property makes
                 // the indexer throw.
@@ -91,11 +91,11 @@ namespace Multi_Wipe_Version_0._4
                     FieldInfo property = properties[i];
                     // A null from ConvertValue leaves value-type fields at their default, such as
                     // 0 or false.
-                    property.SetValue(Win32_Thinggy, ConvertValue(queryObj[property.Name], property.FieldType));
+                    property.SetValue(drive, ConvertValue(queryObj[property.Name], property.FieldType));
                 }
-                Win32_OperatingSystemList.Add(Win32_Thinggy);
+                driveList.Add(drive);
             }
-            return Win32_OperatingSystemList;
+            return driveList;
         }
         private void ConfigureScope(ManagementObjectSearcher searcher)
         {
@@ -111,7 +111,7 @@ namespace Multi_Wipe_Version_0._4
                 path.Path = string.Format(@"\\{0}\root\cimv2", _machineName.TrimStart('\\'));
 
                 var options = new ConnectionOptions();
-                if (_userName != null && _password != null && _userName.Trim().Length > 0 && _userName.Trim().Length > 0)
+                if (_userName != null && _password != null && _userName.Trim().Length > 0)
                 {
                     options.Username = _userName;
                     options.Password = _password;
