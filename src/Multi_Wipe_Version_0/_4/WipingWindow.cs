@@ -230,7 +230,7 @@ namespace Multi_Wipe_Version_0._4
     
         private String TimeInString = String.Empty;
         private Stopwatch sw = new Stopwatch();
-        private System.Timers.Timer timer1 = new System.Timers.Timer();
+        private System.Timers.Timer elapsedTimer = new System.Timers.Timer();
         
         string driveName;
         bool abortPushed = false;
@@ -242,7 +242,7 @@ namespace Multi_Wipe_Version_0._4
         bool complete = false;
         FileStream fs;
         int numberWipes = 1;
-        string dname;
+        string driveModel;
         String badSectors = "";
         int numBadSectors = 0;
         int wipeCount = 0;
@@ -341,14 +341,14 @@ namespace Multi_Wipe_Version_0._4
         private void StartWipingWindow()
         {
             diskSize = wipingDrive.Size;
-            timer1.Elapsed += new ElapsedEventHandler(OnTimedEvent);
+            elapsedTimer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
             StartTimer();
 
             driveName = wipingDrive.Name;
             nameLabel.Text = driveName;
-            dname = wipingDrive.Model;
-            nameLabel.Text = dname;
-            this.Text += String.Format(": {0}", dname);
+            driveModel = wipingDrive.Model;
+            nameLabel.Text = driveModel;
+            this.Text += String.Format(": {0}", driveModel);
         }
 
         private void OnTimedEvent(object source, ElapsedEventArgs e)
@@ -397,7 +397,7 @@ namespace Multi_Wipe_Version_0._4
             sw.Reset();
             TimeInString = "0:0";
             sw.Start();
-            timer1.Enabled = true;
+            elapsedTimer.Enabled = true;
         }
 
         public void OpenHandle()
@@ -691,7 +691,7 @@ namespace Multi_Wipe_Version_0._4
                 OnWindowThread(delegate
                 {
                     sw.Stop();
-                    MessageBox.Show(dname+" has been disconnected!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(driveModel+" has been disconnected!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     abortPushed = true;
                     abortButton.Text = "Exit";
                     GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
@@ -705,7 +705,7 @@ namespace Multi_Wipe_Version_0._4
                 OnWindowThread(delegate
                 {
                     sw.Stop();
-                    MessageBox.Show("Unable to access "+dname, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Unable to access "+driveModel, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     abortPushed = true;
                     GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
                     EndofWipeLog();
@@ -718,7 +718,7 @@ namespace Multi_Wipe_Version_0._4
                 OnWindowThread(delegate
                 {
                     sw.Stop();
-                    MessageBox.Show("An unknown error has occurred with " + dname + "!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("An unknown error has occurred with " + driveModel + "!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     abortPushed = true;
                     abortButton.Text = "Exit";
                     GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
@@ -821,7 +821,7 @@ namespace Multi_Wipe_Version_0._4
                 OnWindowThread(delegate
                 {
                     sw.Stop();
-                    MessageBox.Show(dname + " has been disconnected!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(driveModel + " has been disconnected!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     abortPushed = true;
                     abortButton.Text = "Exit";
                     GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
@@ -834,7 +834,7 @@ namespace Multi_Wipe_Version_0._4
                 OnWindowThread(delegate
                 {
                     sw.Stop();
-                    MessageBox.Show("Unable to access " + dname, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Unable to access " + driveModel, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     abortPushed = true;
                     abortButton.Text = "Exit";
                     GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
@@ -969,7 +969,7 @@ namespace Multi_Wipe_Version_0._4
                 OnWindowThread(delegate
                 {
                     sw.Stop();
-                    MessageBox.Show("An unknown error has occurred with " + dname + "!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("An unknown error has occurred with " + driveModel + "!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     abortPushed = true;
                     abortButton.Text = "Exit";
                     GlobalVariables.WipesInProgress.Remove(wipingDrive.Name);
@@ -1111,7 +1111,7 @@ namespace Multi_Wipe_Version_0._4
             if (abortPushed)
             {
                 // The elapsed-time timer stops with the window, which it updates.
-                timer1.Stop();
+                elapsedTimer.Stop();
                 Dispose();
             }
         }
