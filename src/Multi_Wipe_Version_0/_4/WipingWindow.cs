@@ -420,7 +420,7 @@ namespace Multi_Wipe_Version_0._4
         {
             // Char to byte goes through Convert, so a pattern character above 255 throws
             // OverflowException instead of being cut short.
-            return Convert.ToByte(Convert.ToChar(pattern));
+            return Convert.ToByte(pattern);
         }
 
         private static readonly Random rnd = new Random();
@@ -444,15 +444,13 @@ namespace Multi_Wipe_Version_0._4
             // Same flags as OpenHandle, but the handle is returned instead of stored, so the
             // caller decides where it lives. Both the writing and the verifying FileStream wrap
             // this one handle.
-            IntPtr handle = CreateFile(filename,
+            return CreateFile(filename,
                 0xC0000000,
                 3,
                 IntPtr.Zero,
                 3,
                 FILE_FLAG_WRITE_THROUGH | FILE_FLAG_NO_BUFFERING,
                 IntPtr.Zero);
-            
-            return handle;
         }
 
         /// <summary>
@@ -488,8 +486,7 @@ namespace Multi_Wipe_Version_0._4
 
         public FileStream ReturnFileStream(IntPtr handle)
         {
-            FileStream fs = new FileStream(handle, FileAccess.ReadWrite);
-            return fs;
+            return new FileStream(handle, FileAccess.ReadWrite);
         }
         /// <summary>
         /// Walks a1's length, so a2 must be at least as long. Every byte is checked even after the
@@ -639,7 +636,7 @@ namespace Multi_Wipe_Version_0._4
                 badSectorVerify = true;
                 // Byte offset to sector number. Example: count 1,048,576 with 512-byte sectors
                 // gives sector 2048.
-                long badSectorWrite = (long)Math.Truncate((decimal)count/wipingDrive.BytesPerSector);
+                long badSectorWrite = count / wipingDrive.BytesPerSector;
                 
                 if (!autoRetryVerifyError || timesRetried >= timesToRetry) //if automatically retry option is off, or the block has failed each automatic retry, this will trigger
                 {
@@ -848,7 +845,7 @@ namespace Multi_Wipe_Version_0._4
 
                 numBadSectors++;
                 exactBadSectors.Capacity = numBadSectors + 1;
-                long badSectorWrite = (long)Math.Truncate((decimal)count / wipingDrive.BytesPerSector);
+                long badSectorWrite = count / wipingDrive.BytesPerSector;
 
                 // The first bad sector only sets lastBadSector. After that, a sector exactly one
                 // skip step past the last one counts as consecutive.
@@ -952,8 +949,8 @@ namespace Multi_Wipe_Version_0._4
                 // The header entry is added on the first bad sector only, so the list starts with
                 // it.
                 if(numBadSectors==1) //this only runs once per wipe to write bad sector portion of the log
-                    exactBadSectors.Add(String.Format("\tBad Sectors Encountered: " + Environment.NewLine));
-                exactBadSectors.Add(String.Format(badSectorWrite + ","));
+                    exactBadSectors.Add("\tBad Sectors Encountered: " + Environment.NewLine);
+                exactBadSectors.Add(badSectorWrite + ",");
 
                 // Each bad sector adds one recursion level, so this bound limits how deep a long
                 // run can go.
@@ -1008,9 +1005,9 @@ namespace Multi_Wipe_Version_0._4
                 remainTime = (diskSize - count) / speed;
 
             String remaining = String.Format("{0:00}:{1:00}:{2:00}",
-                Math.Truncate((double)remainTime / 3600),
-                Math.Truncate((double)(remainTime % 3600) / 60),
-                Math.Truncate((double)(remainTime % 3600) % 60));
+                remainTime / 3600,
+                remainTime % 3600 / 60,
+                remainTime % 3600 % 60);
             // While more passes follow, the figure covers only the current pass.
             if ((numberWipes - (wipeCount + 1)) > 0)
                 return remaining + "  (until next wipe)";
@@ -1213,12 +1210,9 @@ namespace Multi_Wipe_Version_0._4
             if (showBadSectors)
             {
                 WriteToLog("\tBad Sectors Encountered: " + Environment.NewLine + Environment.NewLine);
-                String data;
                 foreach (String info in exactBadSectors)
                 {
-                    
-                    data = info;
-                    WriteToLog(data + " ");
+                    WriteToLog(info + " ");
                 }
             }
             if (!registeredVersion)
