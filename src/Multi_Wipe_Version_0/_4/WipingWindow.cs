@@ -1079,15 +1079,15 @@ namespace Multi_Wipe_Version_0._4
                         remainingTime.Text = "Calculating...";
 
                 //progress bar tracking; 21 steps means the disk must be wiped!
-                if (numberWipes == 1 && count > (progressBarTracker + wipingDrive.Size / 21))
+                if (numberWipes == 1 && count > (progressBarTracker + wipingDrive.Size / progressBar.Maximum))
                 {
-                    progressBarTracker += (wipingDrive.Size / 21);
+                    progressBarTracker += (wipingDrive.Size / progressBar.Maximum);
 
                     progressBar.PerformStep();
                 }
-                else if (numberWipes > 1 && progressBarTotalCount > (progressBarTracker + ((wipingDrive.Size * numberWipes) / 21)))
+                else if (numberWipes > 1 && progressBarTotalCount > (progressBarTracker + ((wipingDrive.Size * numberWipes) / progressBar.Maximum)))
                 {
-                    progressBarTracker += ((wipingDrive.Size * numberWipes) / 21);
+                    progressBarTracker += ((wipingDrive.Size * numberWipes) / progressBar.Maximum);
 
                     progressBar.PerformStep();
                 }
