@@ -669,7 +669,7 @@ namespace Multi_Wipe_Version_0._4
                        
                             sw.Start();
                             // A retry re-enters recursively, and badSectorVerify now makes the
-                            // loop back up one buffer first. Each retry adds a stack frame.
+                            // loop go back to the failed block first. Each retry adds a stack frame.
                             VerifyWipeDrive();
                         
                     }
