@@ -44,7 +44,7 @@ namespace MultiWipe.Tests
                 Assert.Equal(3, Desk.Get<NumericUpDown>(options, "timesToRetryBeforeContinuingNumericUpDown").Value);
                 Assert.True(Desk.Get<RadioButton>(options, "promptEachTimeRadioButton").Checked);
                 Assert.True(Desk.Get<CheckBox>(options, "showSectorNumberinLog").Checked);
-                Desk.Get<RadioButton>(options, "alwaysSkipBadSectorsRadionButton").Checked = true;
+                Desk.Get<RadioButton>(options, "alwaysSkipBadSectorsRadioButton").Checked = true;
                 Desk.Click(options, "cancelButton");
                 Assert.False(Desk.Get<bool>(typeof(Main), "skipBadSectorsOption"));
             }

@@ -38,7 +38,7 @@ namespace Multi_Wipe_Version_0._4
             this.label4 = new System.Windows.Forms.Label();
             this.timesBeforeContinuingLabel = new System.Windows.Forms.Label();
             this.alwaysRetryBadSectorsRadioButton = new System.Windows.Forms.RadioButton();
-            this.alwaysSkipBadSectorsRadionButton = new System.Windows.Forms.RadioButton();
+            this.alwaysSkipBadSectorsRadioButton = new System.Windows.Forms.RadioButton();
             this.retryLabel = new System.Windows.Forms.Label();
             this.timesToRetryBeforeContinuingNumericUpDown = new System.Windows.Forms.NumericUpDown();
             this.label2 = new System.Windows.Forms.Label();
@@ -109,7 +109,7 @@ namespace Multi_Wipe_Version_0._4
             this.normalWipeOptionsGroupBox.Controls.Add(this.label4);
             this.normalWipeOptionsGroupBox.Controls.Add(this.timesBeforeContinuingLabel);
             this.normalWipeOptionsGroupBox.Controls.Add(this.alwaysRetryBadSectorsRadioButton);
-            this.normalWipeOptionsGroupBox.Controls.Add(this.alwaysSkipBadSectorsRadionButton);
+            this.normalWipeOptionsGroupBox.Controls.Add(this.alwaysSkipBadSectorsRadioButton);
             this.normalWipeOptionsGroupBox.Controls.Add(this.retryLabel);
             this.normalWipeOptionsGroupBox.Controls.Add(this.timesToRetryBeforeContinuingNumericUpDown);
             this.normalWipeOptionsGroupBox.Controls.Add(this.label2);
@@ -162,16 +162,16 @@ namespace Multi_Wipe_Version_0._4
             this.alwaysRetryBadSectorsRadioButton.UseVisualStyleBackColor = true;
             this.alwaysRetryBadSectorsRadioButton.CheckedChanged += new System.EventHandler(this.alwaysRetryBadSectorsRadioButton_CheckedChanged);
             // 
-            // alwaysSkipBadSectorsRadionButton
+            // alwaysSkipBadSectorsRadioButton
             // 
-            this.alwaysSkipBadSectorsRadionButton.AutoSize = true;
-            this.alwaysSkipBadSectorsRadionButton.Location = new System.Drawing.Point(8, 52);
-            this.alwaysSkipBadSectorsRadionButton.Name = "alwaysSkipBadSectorsRadionButton";
-            this.alwaysSkipBadSectorsRadionButton.Size = new System.Drawing.Size(14, 13);
-            this.alwaysSkipBadSectorsRadionButton.TabIndex = 4;
-            this.alwaysSkipBadSectorsRadionButton.TabStop = true;
-            this.alwaysSkipBadSectorsRadionButton.UseVisualStyleBackColor = true;
-            this.alwaysSkipBadSectorsRadionButton.CheckedChanged += new System.EventHandler(this.alwaysSkipBadSectorsRadionButton_CheckedChanged);
+            this.alwaysSkipBadSectorsRadioButton.AutoSize = true;
+            this.alwaysSkipBadSectorsRadioButton.Location = new System.Drawing.Point(8, 52);
+            this.alwaysSkipBadSectorsRadioButton.Name = "alwaysSkipBadSectorsRadioButton";
+            this.alwaysSkipBadSectorsRadioButton.Size = new System.Drawing.Size(14, 13);
+            this.alwaysSkipBadSectorsRadioButton.TabIndex = 4;
+            this.alwaysSkipBadSectorsRadioButton.TabStop = true;
+            this.alwaysSkipBadSectorsRadioButton.UseVisualStyleBackColor = true;
+            this.alwaysSkipBadSectorsRadioButton.CheckedChanged += new System.EventHandler(this.alwaysSkipBadSectorsRadioButton_CheckedChanged);
             // 
             // retryLabel
             // 
@@ -281,7 +281,7 @@ namespace Multi_Wipe_Version_0._4
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label timesBeforeContinuingLabel;
         private System.Windows.Forms.RadioButton alwaysRetryBadSectorsRadioButton;
-        private System.Windows.Forms.RadioButton alwaysSkipBadSectorsRadionButton;
+        private System.Windows.Forms.RadioButton alwaysSkipBadSectorsRadioButton;
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Button cancelButton;
         private System.Windows.Forms.Label label4;

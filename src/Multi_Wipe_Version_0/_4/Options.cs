@@ -50,7 +50,7 @@ namespace Multi_Wipe_Version_0._4
             {
                 // Setting Checked raises CheckedChanged, which writes the same value back into the
                 // static field.
-                alwaysSkipBadSectorsRadionButton.Checked = true;
+                alwaysSkipBadSectorsRadioButton.Checked = true;
             }
             else
             {
@@ -97,10 +97,10 @@ namespace Multi_Wipe_Version_0._4
 
         #region Event Handlers
 
-        private void alwaysSkipBadSectorsRadionButton_CheckedChanged(object sender, EventArgs e)
+        private void alwaysSkipBadSectorsRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             // Only the button becoming checked writes, so each switch sets the field once.
-            if (alwaysSkipBadSectorsRadionButton.Checked == true)
+            if (alwaysSkipBadSectorsRadioButton.Checked == true)
             {
                 skipBadSectors = true;
             }
