@@ -564,17 +564,8 @@ namespace Multi_Wipe_Version_0._4
                     // drive's start.
                     if (badSectorVerify || (count == 0 && wipeCount > 0))
                     {
-                        if (count >= buf1.Length)
-                        {
-                            fs.Seek(count, SeekOrigin.Begin);
-                            fs2.Seek(count, SeekOrigin.Begin);
-                        }
-                        else
-                        {
-                            fs.Seek(0, SeekOrigin.Begin);
-                            fs2.Seek(0, SeekOrigin.Begin);
-                        }
-                        
+                        fs.Seek(count, SeekOrigin.Begin);
+                        fs2.Seek(count, SeekOrigin.Begin);
                     }
 
                     do
